@@ -431,7 +431,8 @@ namespace Veldanex
         /// </summary>
         private void Main_Load(object sender, System.EventArgs e)
         {
-            Visible = false;
+            // The form is still being shown while Load runs, so it hides once that is done.
+            BeginInvoke(new MethodInvoker(Hide));
             ShowInTaskbar = false;
             // Index -20 is GWL_EXSTYLE and 0x80000 is WS_EX_LAYERED. The layered style must be set
             // before SetLayeredWindowAttributes has any effect, so this stays ahead of
@@ -1645,6 +1646,7 @@ namespace Veldanex
             this.Options.Name = "Options";
             this.Options.Size = new System.Drawing.Size(169, 22);
             this.Options.Text = "Customize Library";
+            this.Options.Click += new System.EventHandler(this.notifyIcon1_DoubleClick);
             // 
             // vocalBrowsingToolStripMenuItem
             // 
