@@ -338,7 +338,7 @@ namespace Veldanex
                         HotKeyActive = int.Parse(split[2]);
                         break;
                     case "language":
-                        LangOption.SelectedText = split[1];
+                        LangOption.Text = split[1];
                         Language = split[1];
                         break;
                     case "firstrun":

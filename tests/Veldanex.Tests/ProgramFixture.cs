@@ -35,16 +35,18 @@ namespace Veldanex.Tests
     /// <summary>
     /// Starts the program through its entry point on a thread of its own, once for all tests.
     /// </summary>
-    public class ProgramFixture
+    public class ProgramFixture : IDisposable
     {
         public Main Main;
         public Microphone Microphone = new Microphone();
+        public bool HiddenAtStart;
         private BlockingCollection<string> told = new BlockingCollection<string>();
+        private Thread program;
 
         public ProgramFixture()
         {
             Console.SetIn(Microphone);
-            Thread program = new Thread(delegate () { typeof(Main).Assembly.EntryPoint.Invoke(null, null); });
+            program = new Thread(delegate () { typeof(Main).Assembly.EntryPoint.Invoke(null, null); });
             program.IsBackground = true;
             program.SetApartmentState(ApartmentState.STA);
             program.Start();
@@ -59,12 +61,21 @@ namespace Veldanex.Tests
                     }
                 }
             }
-            Assert.True(Until(delegate { return !Main.Visible; }), "Main did not hide itself");
+            HiddenAtStart = Until(delegate { return !Main.Visible; });
             Ui(delegate
             {
                 SAPIActions.DetermineText += told.Add;
                 SAPIActions.Notify += told.Add;
             });
+        }
+
+        /// <summary>
+        /// The tray's Exit ends the program.
+        /// </summary>
+        public void Dispose()
+        {
+            Ui(delegate { Get<ToolStripMenuItem>(Main, "Exit_strip").PerformClick(); });
+            Assert.True(program.Join(10000), "Exit did not end the program");
         }
 
         public string XmlDocs
@@ -116,6 +127,21 @@ namespace Veldanex.Tests
                 }
             }
             return null;
+        }
+
+        /// <summary>
+        /// Opens the editor from the tray and picks the category, as a user does.
+        /// </summary>
+        public void ShowCategory(string name)
+        {
+            Ui(delegate
+            {
+                Call(Main, "notifyIcon1_DoubleClick", null, EventArgs.Empty);
+                ListViewItem category = Get<ListView>(Main, "menuList").FindItemWithText(name);
+                category.Focused = true;
+                category.Selected = true;
+            });
+            Assert.Equal(name, Main.CurrentTypeName);
         }
 
         /// <summary>

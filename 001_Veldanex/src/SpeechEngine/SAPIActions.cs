@@ -271,7 +271,7 @@ namespace Veldanex.SpeechEngine
             }
             catch (Exception ex)
             {
-                Tell(Notify, "Could not run " + action + ": " + ex.Message);
+                Tell(Notify, "Could not run " + category + ": " + action + " (" + ex.Message + ")");
             }
         }
 
