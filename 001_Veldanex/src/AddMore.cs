@@ -69,7 +69,7 @@ namespace Veldanex
             musicList.Items.Clear();
             foreach (string file in Directory.GetFiles(folder, "*.mp3", SearchOption.AllDirectories))
             {
-                string artist = string.Empty;
+                string artist;
                 string title = Path.GetFileNameWithoutExtension(file);
                 using (TagLib.File tags = TagLib.File.Create(file))
                 {

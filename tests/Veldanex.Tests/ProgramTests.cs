@@ -32,6 +32,17 @@ namespace Veldanex.Tests
             });
             Assert.Equal(new string[] { "Favourites", "Applications", "Music", "Movies", "E-mail", "Keyboard keys" }, categories);
             Assert.True(program.HiddenAtStart && program.Main.notifyIcon1.Visible);
+            // The tray menu's Customize Library opens the editor; closing it only hides it.
+            Assert.True(program.Ui(delegate
+            {
+                ProgramFixture.Get<ToolStripMenuItem>(program.Main, "Options").PerformClick();
+                return program.Main.Visible;
+            }));
+            Assert.True(program.Ui(delegate
+            {
+                program.Main.Close();
+                return !program.Main.Visible && !program.Main.IsDisposed;
+            }));
         }
 
         private ToolStripItem StatusBar
@@ -84,13 +95,17 @@ namespace Veldanex.Tests
             string iexplore = Path.Combine(Path.GetTempPath(), "iexplore");
             File.Copy("/bin/sleep", iexplore, true);
             Process.Start("chmod", "+x " + iexplore).WaitForExit();
-            using (Process browser = Process.Start(iexplore, "60"))
+            Process browser = Process.Start(iexplore, "60");
+            try
             {
                 program.Microphone.Say("vocal browsing");
                 Assert.True(program.Until(delegate { return activated.Checked && program.Main.notifyIcon1.BalloonTipText == "Vocal Browsing Enabled"; }));
-                Assert.NotNull(program.SayAndWait("go back", "go back -> %{LEFT}"));
+                Assert.NotNull(program.SayAndWait("go back", "Ran keyboard keys: %{LEFT}"));
                 program.Microphone.Say("vocal browsing");
                 Assert.True(program.Until(delegate { return !activated.Checked && program.Main.notifyIcon1.BalloonTipText == "Vocal Browsing Disabled"; }));
+            }
+            finally
+            {
                 browser.Kill();
             }
         }
