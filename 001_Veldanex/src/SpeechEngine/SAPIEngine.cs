@@ -79,7 +79,7 @@ namespace Veldanex.SpeechEngine
                 Raise(StatusText, "Failed to load the library: " + ex.Message);
             }
             Listen(speakKey == 0);
-            Raise(StatusText, "Listening");
+            Raise(StatusText, "Library loaded");
             Raise(ShowLoadScreen, false);
         }
 
