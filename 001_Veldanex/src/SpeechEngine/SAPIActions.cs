@@ -257,7 +257,7 @@ namespace Veldanex.SpeechEngine
                         Process.Start("mailto:" + action);
                         break;
                     case "keyboard keys":
-                        SendKeys.SendWait(action);
+                        formContext.Send(delegate { SendKeys.SendWait(action); }, null);
                         break;
                     case "media key":
                         keybd_event(byte.Parse(action), 0, 0, IntPtr.Zero);
