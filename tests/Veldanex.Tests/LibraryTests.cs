@@ -133,7 +133,7 @@ namespace Veldanex.Tests
             });
 
             Assert.NotNull(program.SayAndWait("run touch it", "Ran applications: " + script));
-            Assert.True(File.Exists(ran));
+            Assert.True(program.Until(delegate { return File.Exists(ran); }));
             Assert.NotNull(program.SayAndWait("open flagged", "open flagged -> http://flagged.example"));
             Assert.NotNull(program.SayAndWait("go to flagged", "No entry matched \"go to flagged\""));
             Assert.NotNull(program.SayAndWait("play some title", "-> /nowhere/song.mp3"));
