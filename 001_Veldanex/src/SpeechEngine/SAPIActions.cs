@@ -81,13 +81,10 @@ namespace Veldanex.SpeechEngine
         {
             set
             {
-                foreach (string speechRow in speechWords)
+                int i = IndexOf(speechWords, value);
+                if (i > 0)
                 {
-                    if (speechRow.Split('+')[0] == value)
-                    {
-                        speechWords.Remove(speechRow);
-                        return;
-                    }
+                    speechWords.Remove(speechWords[i]);
                 }
             }
         }
@@ -97,17 +94,12 @@ namespace Veldanex.SpeechEngine
         /// </summary>
         public static void toggleSuspend(string words)
         {
-            int i = 0;
-            foreach (string speechRow in speechWords)
+            int i = IndexOf(speechWords, words);
+            if (i > 0)
             {
-                string[] speechAttribs = speechRow.Split('+');
-                i++;
-                if (speechAttribs[0] == words)
-                {
-                    speechAttribs[5] = speechAttribs[5] == "1" ? "0" : "1";
-                    speechWords[i] = string.Join("+", speechAttribs);
-                    return;
-                }
+                string[] speechAttribs = speechWords[i].Split('+');
+                speechAttribs[5] = speechAttribs[5] == "1" ? "0" : "1";
+                speechWords[i] = string.Join("+", speechAttribs);
             }
         }
 
@@ -116,18 +108,8 @@ namespace Veldanex.SpeechEngine
         /// </summary>
         public static void saveSetting(string[] setting)
         {
-            int i = 0;
-            bool found = false;
-            foreach (string settingRow in settings)
-            {
-                i++;
-                if (settingRow.Split('+')[0] == setting[0])
-                {
-                    found = true;
-                    break;
-                }
-            }
-            if (found)
+            int i = IndexOf(settings, setting[0]);
+            if (i > 0)
             {
                 settings[i] = string.Join("+", setting);
             }
@@ -136,6 +118,23 @@ namespace Veldanex.SpeechEngine
                 settings.Add(string.Join("+", setting));
             }
             xmlOperations.SaveSettings(ref settings);
+        }
+
+        /// <summary>
+        /// The 1-based position of the first record whose first field is this, or 0
+        /// </summary>
+        private static int IndexOf(LinkedList list, string first)
+        {
+            int i = 0;
+            foreach (string row in list)
+            {
+                i++;
+                if (row.Split('+')[0] == first)
+                {
+                    return i;
+                }
+            }
+            return 0;
         }
 
         /// <summary>
