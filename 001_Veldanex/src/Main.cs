@@ -1162,7 +1162,8 @@ namespace Veldanex
                     //Remove it out of the ListView
                     lvi.Remove();
                 }
-                keywordsActionsList.Items[fIndex].Focused = true;
+                // When the last rows are removed, the row that is now last takes the focus.
+                keywordsActionsList.Items[Math.Min(fIndex, keywordsActionsList.Items.Count - 1)].Focused = true;
 
                 writeToXml.Enabled = true;
             }

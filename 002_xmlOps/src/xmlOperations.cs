@@ -46,9 +46,10 @@ namespace xmlOps
 
         private static void InitializeSpeechMatch(ref LinkedList speechWords)
         {
+            XmlTextReader xmlFile = null;
             try
             {
-                XmlTextReader xmlFile = new XmlTextReader(xmlDocLocation + @"\XML Docs\_spchmatch.xml");
+                xmlFile = new XmlTextReader(xmlDocLocation + @"\XML Docs\_spchmatch.xml");
                 // A null resolver keeps the reader from fetching any external DTD or entity named
                 // in the file.
                 xmlFile.XmlResolver = null;
@@ -79,6 +80,10 @@ namespace xmlOps
             }
             catch
             {
+                if (xmlFile != null)
+                {
+                    xmlFile.Close();
+                }
                 MessageBox.Show("InitSpeechMatch Error: ");
             }
         }
@@ -116,25 +121,28 @@ namespace xmlOps
         /// </summary>
         public static void SaveLibrary(ref LinkedList speechWords, ref LinkedList types)
         {
-            string currentWord = string.Empty;
-            List<string> lstHasWord = new List<string>();
-            // The work is retried every 500 ms after any exception. The loop is left only by the
-            // break after a complete pass. Every file is reopened with FileMode.Create on each
-            // attempt, so each try starts from empty files.
+            // After an exception the user may retry the work, 500 ms later, or cancel it. The
+            // loop is left by the break after a complete pass or a cancel. Every file is reopened
+            // with FileMode.Create on each attempt, so each try starts from empty files.
             while (true)
             {
+                FileStream fsSpeechMatch = null;
+                FileStream fsSpeechLib = null;
+                FileStream fsSpeechLibSub = null;
                 try
                 {
+                    string currentWord = string.Empty;
+                    List<string> lstHasWord = new List<string>();
                     string[] speechAttribs = new string[7];
                     string[] typeAttribs = new string[4];
                     string lastSpeechType = string.Empty;
 
                     //1. Open a spchmatch file writer
-                    FileStream fsSpeechMatch = new FileStream(xmlDocLocation + @"\XML Docs\_spchmatch.xml", FileMode.Create, FileAccess.Write);
+                    fsSpeechMatch = new FileStream(xmlDocLocation + @"\XML Docs\_spchmatch.xml", FileMode.Create, FileAccess.Write);
                     // Only the first two letters of the language are used, so "en-US" gives
                     // "_spchlib-en.grxml". The language must be at least two characters long, or
                     // Substring throws.
-                    FileStream fsSpeechLib = new FileStream(xmlDocLocation + @"\XML Docs\_spchlib-" + strLanguage.Substring(0, 2) + ".grxml", FileMode.Create, FileAccess.Write);
+                    fsSpeechLib = new FileStream(xmlDocLocation + @"\XML Docs\_spchlib-" + strLanguage.Substring(0, 2) + ".grxml", FileMode.Create, FileAccess.Write);
                     StreamWriter swSpeechMatch = new StreamWriter(fsSpeechMatch);
                     StreamWriter swSpeechLib = new StreamWriter(fsSpeechLib);
                     XmlTextWriter xmlSpeechMatch = new XmlTextWriter(swSpeechMatch);
@@ -199,7 +207,7 @@ namespace xmlOps
                                 lastSpeechType = typeAttribs[0];
                                 // If in the sublist return anyway for main one-of grammar file
                                 //4. Open a sublist of type and add to speechlib secondary file add static nod1
-                                FileStream fsSpeechLibSub = new FileStream(xmlDocLocation + @"\XML Docs\_spchlib-a" + typeAttribs[0] + ".grxml", FileMode.Create, FileAccess.Write);
+                                fsSpeechLibSub = new FileStream(xmlDocLocation + @"\XML Docs\_spchlib-a" + typeAttribs[0] + ".grxml", FileMode.Create, FileAccess.Write);
                                 StreamWriter swSpeechLibSub = new StreamWriter(fsSpeechLibSub);
                                 XmlTextWriter xmlSpeechLibSub = new XmlTextWriter(swSpeechLibSub);
                                 xmlSpeechLibSub.Formatting = Formatting.Indented;
@@ -243,9 +251,9 @@ namespace xmlOps
                                             {
                                                 words[0] = words[0].TrimEnd();
                                                 words[1] = words[1].TrimStart();
-                                                // lstHasWord lives for the whole save, across every
+                                                // lstHasWord lives for the whole pass, across every
                                                 // category. A head is therefore written only once
-                                                // per save, even when it shows up under several
+                                                // per pass, even when it shows up under several
                                                 // categories.
                                                 if (currentWord != words[0] && !lstHasWord.Contains(words[0]))
                                                 {
@@ -350,7 +358,18 @@ namespace xmlOps
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("An internal exception occured in xmlOps: " + ex.Message);
+                    // The failed pass's files are closed, so that a retry can create them again.
+                    foreach (FileStream fs in new FileStream[] { fsSpeechMatch, fsSpeechLib, fsSpeechLibSub })
+                    {
+                        if (fs != null)
+                        {
+                            fs.Close();
+                        }
+                    }
+                    if (MessageBox.Show("An internal exception occured in xmlOps: " + ex.Message, "Saving", MessageBoxButtons.RetryCancel) == DialogResult.Cancel)
+                    {
+                        break;
+                    }
                     System.Threading.Thread.Sleep(500);
                     continue;
                 }
@@ -374,9 +393,10 @@ namespace xmlOps
         {
             string txtID = string.Empty;
             string txtName = string.Empty;
+            XmlTextReader xmlFile = null;
             try
             {
-                XmlTextReader xmlFile = new XmlTextReader(xmlDocLocation + @"\XML Docs\_types.xml");
+                xmlFile = new XmlTextReader(xmlDocLocation + @"\XML Docs\_types.xml");
                 xmlFile.XmlResolver = null;
                 while (xmlFile.Read())
                 {
@@ -412,16 +432,21 @@ namespace xmlOps
             }
             catch
             {
+                if (xmlFile != null)
+                {
+                    xmlFile.Close();
+                }
                 MessageBox.Show("InitTypes Error: ");
             }
         }
 
         public static void SaveTypes(ref LinkedList types)
         {
+            FileStream xWrite = null;
             try
             {
                 string[] arrayLine = new string[4];
-                FileStream xWrite = new FileStream(xmlDocLocation + @"\XML Docs\_types.xml", FileMode.Create, FileAccess.Write);
+                xWrite = new FileStream(xmlDocLocation + @"\XML Docs\_types.xml", FileMode.Create, FileAccess.Write);
                 StreamWriter s = new StreamWriter(xWrite);
                 string lastTypeWrite = "";
                 XmlTextWriter xmlTree;
@@ -468,6 +493,10 @@ namespace xmlOps
             }
             catch (Exception ex)
             {
+                if (xWrite != null)
+                {
+                    xWrite.Close();
+                }
                 MessageBox.Show("Failed to write to XML: " + ex.Message);
             }
         }
@@ -486,9 +515,10 @@ namespace xmlOps
 
         private static void InitializeSettings(ref LinkedList settings)
         {
+            XmlTextReader xmlFile = null;
             try
             {
-                XmlTextReader xmlFile = new XmlTextReader(xmlDocLocation + @"\XML Docs\_appsettings.xml");
+                xmlFile = new XmlTextReader(xmlDocLocation + @"\XML Docs\_appsettings.xml");
                 xmlFile.XmlResolver = null;
                 while (xmlFile.Read())
                 {
@@ -516,16 +546,21 @@ namespace xmlOps
             }
             catch
             {
+                if (xmlFile != null)
+                {
+                    xmlFile.Close();
+                }
                 MessageBox.Show("InitializeSettings Error: ");
             }
         }
 
         public static void SaveSettings(ref LinkedList settings)
         {
+            FileStream xWrite = null;
             try
             {
                 string[] arrayLine = new string[2];
-                FileStream xWrite = new FileStream(xmlDocLocation + @"\XML Docs\_appsettings.xml", FileMode.Create, FileAccess.Write);
+                xWrite = new FileStream(xmlDocLocation + @"\XML Docs\_appsettings.xml", FileMode.Create, FileAccess.Write);
                 StreamWriter s = new StreamWriter(xWrite);
                 XmlTextWriter xmlTree;
                 xmlTree = new XmlTextWriter(s);
@@ -556,6 +591,10 @@ namespace xmlOps
             }
             catch (Exception ex)
             {
+                if (xWrite != null)
+                {
+                    xWrite.Close();
+                }
                 MessageBox.Show("Failed to write to XML: " + ex.Message);
             }
         }

@@ -88,14 +88,16 @@ namespace Veldanex.Tests
             program.ShowCategory("Applications");
             Add("editor", "vi");
             EditCell("editor", 0, "writer", Keys.Enter);
-            Add("terminal", "xterm");
+            Add("xterm", "xterm");
             Add("browser", "lynx");
             program.Ui(delegate
             {
+                // The entries are sorted, so this removes the last row.
                 Entries.SelectedItems.Clear();
-                Entries.FindItemWithText("terminal").Selected = true;
+                Entries.FindItemWithText("xterm").Selected = true;
                 program.OnModal(delegate (Form box) { box.DialogResult = DialogResult.OK; });
                 ProgramFixture.Call(program.Main, "removeBtn_Click", null, EventArgs.Empty);
+                Assert.NotEqual("Error in removing entry.", ProgramFixture.Get<ToolStripStatusLabel>(program.Main, "statusStrip").Text);
                 Entries.FindItemWithText("browser").Focused = true;
                 ProgramFixture.Call(program.Main, "hotKeySpeakToolStripMenuItem_Click_1", null, EventArgs.Empty);
                 program.OnModal(delegate (Form box) { box.DialogResult = DialogResult.Yes; });
@@ -105,11 +107,55 @@ namespace Veldanex.Tests
             string match = File.ReadAllText(Path.Combine(program.XmlDocs, "_spchmatch.xml"));
             Assert.Contains("words=\"writer\" action=\"vi\"", match);
             Assert.DoesNotContain("\"editor\"", match);
-            Assert.DoesNotContain("\"terminal\"", match);
+            Assert.DoesNotContain("\"xterm\"", match);
             Assert.Contains("words=\"browser\" action=\"lynx\" actionid=\"1\" type=\"3\" lang=\"en-US\" activated=\"0\"", match);
             string grammar = File.ReadAllText(Path.Combine(program.XmlDocs, "_spchlib-a3.grxml"));
             Assert.Contains(">writer<", grammar);
             Assert.DoesNotContain(">browser<", grammar);
+        }
+
+        /// <summary>
+        /// Saves the library while the next message boxes get the answers, and counts the boxes.
+        /// </summary>
+        private int SaveAnswering(params Func<DialogResult>[] answers)
+        {
+            int boxes = 0;
+            program.Ui(delegate
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+                Form answered = null;
+                timer.Interval = 200;
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        if (form.Modal && form != answered)
+                        {
+                            answered = form;
+                            form.DialogResult = answers[Math.Min(boxes++, answers.Length - 1)]();
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                SAPIActions.save_to_xml();
+                timer.Stop();
+            });
+            return boxes;
+        }
+
+        [Fact]
+        public void AFailedSaveCanBeCancelledOrRetriedOnce()
+        {
+            string grammar = Path.Combine(program.XmlDocs, "_spchlib-a3.grxml");
+            xmlOps.xmlOperations.Language = "e";
+            Assert.Equal(1, SaveAnswering(delegate { return DialogResult.Cancel; }, delegate { xmlOps.xmlOperations.Language = "en-US"; return DialogResult.Cancel; }));
+            xmlOps.xmlOperations.Language = "en-US";
+
+            FileStream held = new FileStream(grammar, FileMode.Open, FileAccess.Read, FileShare.None);
+            Assert.Equal(1, SaveAnswering(delegate { held.Close(); return DialogResult.Retry; }, delegate { return DialogResult.Cancel; }));
+            Assert.Contains(">notepad<", File.ReadAllText(grammar));
+            Assert.Contains("words=\"notepad\"", File.ReadAllText(Path.Combine(program.XmlDocs, "_spchmatch.xml")));
         }
 
         [Fact]
