@@ -122,22 +122,11 @@ namespace Veldanex.Tests
             int boxes = 0;
             program.Ui(delegate
             {
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-                Form answered = null;
-                timer.Interval = 200;
-                timer.Tick += delegate
+                System.Windows.Forms.Timer timer = program.OnModals(delegate (Form box)
                 {
-                    foreach (Form form in Application.OpenForms)
-                    {
-                        if (form.Modal && form != answered)
-                        {
-                            answered = form;
-                            form.DialogResult = answers[Math.Min(boxes++, answers.Length - 1)]();
-                            return;
-                        }
-                    }
-                };
-                timer.Start();
+                    box.DialogResult = answers[Math.Min(boxes++, answers.Length - 1)]();
+                    return true;
+                });
                 SAPIActions.save_to_xml();
                 timer.Stop();
             });

@@ -149,21 +149,34 @@ namespace Veldanex.Tests
         /// </summary>
         public void OnModal(Action<Form> action)
         {
+            OnModals(delegate (Form form) { action(form); return false; });
+        }
+
+        /// <summary>
+        /// Acts on each new modal window while the action returns true, or until the timer is stopped.
+        /// </summary>
+        public System.Windows.Forms.Timer OnModals(Func<Form, bool> action)
+        {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            Form answered = null;
             timer.Interval = 200;
             timer.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (form.Modal)
+                    if (form.Modal && form != answered)
                     {
-                        timer.Stop();
-                        action(form);
+                        answered = form;
+                        if (!action(form))
+                        {
+                            timer.Stop();
+                        }
                         return;
                     }
                 }
             };
             timer.Start();
+            return timer;
         }
 
         public static T Get<T>(object owner, string field)
