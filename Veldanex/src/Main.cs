@@ -368,7 +368,7 @@ namespace Veldanex
         }
 
         /// <summary>
-        /// Receive data from SAPIActions and fill the List (listView1) & KeywordsPhrases
+        /// Receive data from SAPIActions and fill the List (keywordsActionsList) & KeywordsPhrases
         /// </summary>
         /// <param name="s">Linked list of the textual keywords to match</param>
         private void SAPIActions_TransmitKeywordList(LinkedList s)
@@ -442,7 +442,7 @@ namespace Veldanex
             SetWindowLong(this.Handle, -20, wl);
             // 95 percent becomes Math.Round(0.95 * 255) = 242 of 255 opacity.
             AlphaBlendPercent(Handle, 95);
-            Form1_Resize(null, new EventArgs());
+            Main_Resize(null, new EventArgs());
         }
         #endregion
 
@@ -458,7 +458,7 @@ namespace Veldanex
         /// <summary>
         /// Form's onClosing event
         /// </summary>
-        private void Form1_Closing(object sender, FormClosingEventArgs e)
+        private void Main_Closing(object sender, FormClosingEventArgs e)
         {
             //Do not close just minimize
             e.Cancel = true;
@@ -481,7 +481,7 @@ namespace Veldanex
         /// If for whatever reason the mouse could not click the item
         /// in the statustrip, the strip would still be "clicked". This will fix the problem
         /// </summary>
-        private void Do_stripClick(object sender, System.EventArgs e)
+        private void Do_stripMouseLeave(object sender, System.EventArgs e)
         {
             if (!this.ClickedStrip)
             {
@@ -491,7 +491,7 @@ namespace Veldanex
             }
         }
 
-        private void Do_stripMose(object sender, MouseEventArgs e)
+        private void Do_stripMouseClick(object sender, MouseEventArgs e)
         {
             ClickedStrip = true;
         }
@@ -501,7 +501,7 @@ namespace Veldanex
             get { return _clickedstrip; }
             protected set { _clickedstrip = value; }
         }
-        private void contextOptionMenuStrip_Opening(object sender, CancelEventArgs e)
+        private void VeldaNex_strip_Opening(object sender, CancelEventArgs e)
         {
             this.ClickedStrip = true;
         }
@@ -525,7 +525,7 @@ namespace Veldanex
             SpeechEngine.SAPIEngine.ToggleDictation();
         }
 
-        private void exit_y_n_Click(object sender, EventArgs e)
+        private void exit_Click(object sender, EventArgs e)
         {
             // The tray icon is disposed first so it leaves the notification area before the form
             // goes.
@@ -586,7 +586,7 @@ namespace Veldanex
         /// <summary>
         /// Form's Resize Event
         /// </summary>
-        private void Form1_Resize(object sender, System.EventArgs e)
+        private void Main_Resize(object sender, System.EventArgs e)
         {
             // The list keeps fixed margins: 248 px less than the form height and 208 px less than
             // its width. Example: a 768x555 form gives a 560x307 list.
@@ -694,7 +694,7 @@ namespace Veldanex
             }
         }
 
-        private void listAdd_Btn_Click(object sender, System.EventArgs e)
+        private void prefixHide_Btn_Click(object sender, System.EventArgs e)
         {
             if (prefixList.Visible == true)
             {
@@ -709,11 +709,11 @@ namespace Veldanex
                 Panelhide_2.Image = global::Veldanex.Properties.Resources.arrow;
             }
         }
-        private void Panel1_bottom_MouseLeave(object sender, EventArgs e)
+        private void Panelhide_1_MouseLeave(object sender, EventArgs e)
         {
             this.menuList.Focus();
         }
-        private void menuHide_mouseLeave(object sender, System.EventArgs e)
+        private void Panel1_EditBtn_MouseLeave(object sender, System.EventArgs e)
         {
             this.menuList.Focus();
         }
@@ -780,7 +780,7 @@ namespace Veldanex
         /// <summary>
         /// Show the menu list if it is not showing - else hide it
         /// </summary>
-        private void textBox1_MouseClick(object sender, System.EventArgs e)
+        private void Panelhide_3_Click(object sender, System.EventArgs e)
         {
             if (menuList.Visible == true)
             {
@@ -814,7 +814,7 @@ namespace Veldanex
         }
 
         /// <summary>
-        /// Wrtie data to the List (listView2)
+        /// Write data to the List (keywordsActionsList)
         /// </summary>
         /// <param name="s">ListView to import the data from</param>
         private void handleImport(ref System.Windows.Forms.ListView s)
@@ -985,7 +985,7 @@ namespace Veldanex
             }
         }
 
-        private void hotKeySpeakToolStripMenuItem_Click_1(object sender, EventArgs e)
+        private void toggleSuspend_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1056,7 +1056,7 @@ namespace Veldanex
             base.Dispose(disposing);
         }
 
-        private void keyValGrabberOne(object sender, Vista_Api.SubItemEndEditingEventArgs e)
+        private void keywordsActionsList_EditEnd(object sender, Vista_Api.SubItemEndEditingEventArgs e)
         {
 
             //"0+name+active";
@@ -1408,12 +1408,12 @@ namespace Veldanex
 
         }
 
-        private void panelStatus_Click(object sender, EventArgs e)
+        private void newPrefixToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
         }
 
-        private void Panel_ChangedType(object sender, EventArgs e)
+        private void activatedToolStripMenuItem_Click(object sender, EventArgs e)
         {
             toggleBrowsingModule();
         }
@@ -1468,7 +1468,7 @@ namespace Veldanex
 
         }
 
-        private void changeHotkeyToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void StatusHotKeyLbl_Click(object sender, EventArgs e)
         {
             hotkey.Show();
         }
@@ -1638,9 +1638,9 @@ namespace Veldanex
             this.VeldaNex_strip.Name = "VeldaNex_strip";
             this.VeldaNex_strip.Size = new System.Drawing.Size(170, 142);
             this.VeldaNex_strip.Text = "Exit";
-            this.VeldaNex_strip.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Do_stripMose);
-            this.VeldaNex_strip.Opening += new System.ComponentModel.CancelEventHandler(this.contextOptionMenuStrip_Opening);
-            this.VeldaNex_strip.MouseLeave += new System.EventHandler(this.Do_stripClick);
+            this.VeldaNex_strip.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Do_stripMouseClick);
+            this.VeldaNex_strip.Opening += new System.ComponentModel.CancelEventHandler(this.VeldaNex_strip_Opening);
+            this.VeldaNex_strip.MouseLeave += new System.EventHandler(this.Do_stripMouseLeave);
             // 
             // Options
             // 
@@ -1662,7 +1662,7 @@ namespace Veldanex
             this.activatedToolStripMenuItem.Name = "activatedToolStripMenuItem";
             this.activatedToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
             this.activatedToolStripMenuItem.Text = "Activated";
-            this.activatedToolStripMenuItem.Click += new System.EventHandler(this.Panel_ChangedType);
+            this.activatedToolStripMenuItem.Click += new System.EventHandler(this.activatedToolStripMenuItem_Click);
             // 
             // hotKeyRoot
             // 
@@ -1710,7 +1710,7 @@ namespace Veldanex
             this.Exit_strip.Name = "Exit_strip";
             this.Exit_strip.Size = new System.Drawing.Size(169, 22);
             this.Exit_strip.Text = "Exit";
-            this.Exit_strip.Click += new System.EventHandler(this.exit_y_n_Click);
+            this.Exit_strip.Click += new System.EventHandler(this.exit_Click);
             // 
             // panel1
             // 
@@ -1927,7 +1927,7 @@ namespace Veldanex
             this.Panelhide_2.Size = new System.Drawing.Size(25, 20);
             this.Panelhide_2.TabIndex = 2;
             this.Panelhide_2.UseVisualStyleBackColor = true;
-            this.Panelhide_2.Click += new System.EventHandler(this.listAdd_Btn_Click);
+            this.Panelhide_2.Click += new System.EventHandler(this.prefixHide_Btn_Click);
             // 
             // Panel2_EditBtn
             // 
@@ -2213,7 +2213,7 @@ namespace Veldanex
             this.Panelhide_3.Size = new System.Drawing.Size(25, 20);
             this.Panelhide_3.TabIndex = 2;
             this.Panelhide_3.UseVisualStyleBackColor = true;
-            this.Panelhide_3.Click += new System.EventHandler(this.textBox1_MouseClick);
+            this.Panelhide_3.Click += new System.EventHandler(this.Panelhide_3_Click);
             // 
             // button3
             // 
@@ -2412,7 +2412,7 @@ namespace Veldanex
             this.Panelhide_1.Size = new System.Drawing.Size(25, 20);
             this.Panelhide_1.TabIndex = 2;
             this.Panelhide_1.UseVisualStyleBackColor = true;
-            this.Panelhide_1.MouseLeave += new System.EventHandler(this.Panel1_bottom_MouseLeave);
+            this.Panelhide_1.MouseLeave += new System.EventHandler(this.Panelhide_1_MouseLeave);
             this.Panelhide_1.Click += new System.EventHandler(this.listHide_Btn_Click);
             // 
             // PaneltopLeft_1
@@ -2437,7 +2437,7 @@ namespace Veldanex
             this.Panel1_EditBtn.Text = "Edit";
             this.Panel1_EditBtn.UseVisualStyleBackColor = true;
             this.Panel1_EditBtn.Visible = false;
-            this.Panel1_EditBtn.MouseLeave += new System.EventHandler(this.menuHide_mouseLeave);
+            this.Panel1_EditBtn.MouseLeave += new System.EventHandler(this.Panel1_EditBtn_MouseLeave);
             this.Panel1_EditBtn.Click += new System.EventHandler(this.Panel1_EditBtn_Click);
             // 
             // Panel1_EditMenu
@@ -2544,7 +2544,7 @@ namespace Veldanex
             this.keywordsActionsList.View = System.Windows.Forms.View.Details;
             this.keywordsActionsList.MouseMove += new System.Windows.Forms.MouseEventHandler(this.keywordsActionsList_MouseMove);
             this.keywordsActionsList.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.keywordsActionsList_KeyPress);
-            this.keywordsActionsList.SubItemEndEditing += new Vista_Api.SubItemEndEditingEventHandler(this.keyValGrabberOne);
+            this.keywordsActionsList.SubItemEndEditing += new Vista_Api.SubItemEndEditingEventHandler(this.keywordsActionsList_EditEnd);
             // 
             // columnYouOrder
             // 
@@ -2589,7 +2589,7 @@ namespace Veldanex
             this.StatusHotKeyLbl.Name = "StatusHotKeyLbl";
             this.StatusHotKeyLbl.Size = new System.Drawing.Size(26, 17);
             this.StatusHotKeyLbl.Text = "Ctrl";
-            this.StatusHotKeyLbl.Click += new System.EventHandler(this.changeHotkeyToolStripMenuItem1_Click);
+            this.StatusHotKeyLbl.Click += new System.EventHandler(this.StatusHotKeyLbl_Click);
             // 
             // Panel2_EditMenu
             // 
@@ -2606,7 +2606,7 @@ namespace Veldanex
             this.newPrefixToolStripMenuItem.Name = "newPrefixToolStripMenuItem";
             this.newPrefixToolStripMenuItem.Size = new System.Drawing.Size(139, 22);
             this.newPrefixToolStripMenuItem.Text = "New Prefix...";
-            this.newPrefixToolStripMenuItem.Click += new System.EventHandler(this.panelStatus_Click);
+            this.newPrefixToolStripMenuItem.Click += new System.EventHandler(this.newPrefixToolStripMenuItem_Click);
             // 
             // modifyToolStripMenuItem1
             // 
@@ -2645,8 +2645,8 @@ namespace Veldanex
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Veldanex";
             this.TopMost = true;
-            this.Resize += new System.EventHandler(this.Form1_Resize);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_Closing);
+            this.Resize += new System.EventHandler(this.Main_Resize);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Main_Closing);
             this.Load += new System.EventHandler(this.Main_Load);
             this.VeldaNex_strip.ResumeLayout(false);
             this.panel1.ResumeLayout(false);

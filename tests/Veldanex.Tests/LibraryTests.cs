@@ -99,7 +99,7 @@ namespace Veldanex.Tests
                 ProgramFixture.Call(program.Main, "removeBtn_Click", null, EventArgs.Empty);
                 Assert.NotEqual("Error in removing entry.", ProgramFixture.Get<ToolStripStatusLabel>(program.Main, "statusStrip").Text);
                 Entries.FindItemWithText("browser").Focused = true;
-                ProgramFixture.Call(program.Main, "hotKeySpeakToolStripMenuItem_Click_1", null, EventArgs.Empty);
+                ProgramFixture.Call(program.Main, "toggleSuspend_Click", null, EventArgs.Empty);
                 program.OnModal(delegate (Form box) { box.DialogResult = DialogResult.Yes; });
                 ProgramFixture.Call(program.Main, "writeXML", null, EventArgs.Empty);
             });
