@@ -203,7 +203,7 @@ namespace Veldanex
             SpeechEngine.SAPIActions.Initialize();
 
             //Implement Settings to the Form
-            handlePrefixes();
+            DoExpand_MenuList();
 
             // Created after SAPIActions.Initialize, so HotKey already holds any value delivered
             // through TransmitSettingList.
@@ -616,7 +616,7 @@ namespace Veldanex
             }
         }
 
-        private void DoExpand_Menu()
+        private void DoExpand_PrefixList()
         {
             prefixList.Show();
             // With no rows the list is shown but no size changes.
@@ -641,7 +641,7 @@ namespace Veldanex
             }
         }
 
-        private void handlePrefixes()
+        private void DoExpand_MenuList()
         {
             menuList.Show();
             if (menuList.Items.Count > 0)
@@ -649,7 +649,7 @@ namespace Veldanex
                 menuList.Height = 3;
                 for (int i = 0; i < menuList.Items.Count; i++)
                 {
-                    // Same sizing as DoExpand_Menu: 3 px plus 22 px per category, with the panel
+                    // Same sizing as DoExpand_PrefixList: 3 px plus 22 px per category, with the panel
                     // 42 px taller. Changing PanelBehind_1's height moves panel2 through
                     // Panel2_top_Reposition.
                     menuList.Height = menuList.Size.Height + (387 - 365);
@@ -689,7 +689,7 @@ namespace Veldanex
             }
             else
             {
-                handlePrefixes();
+                DoExpand_MenuList();
                 Panelhide_1.Image = global::Veldanex.Properties.Resources.arrow;
             }
         }
@@ -705,7 +705,7 @@ namespace Veldanex
             }
             else
             {
-                DoExpand_Menu();
+                DoExpand_PrefixList();
                 Panelhide_2.Image = global::Veldanex.Properties.Resources.arrow;
             }
         }
@@ -718,7 +718,7 @@ namespace Veldanex
             this.menuList.Focus();
         }
 
-        private void changeType()
+        private void fillMenuList()
         {
             string Prev_Type = string.Empty;
             this.menuList.Items.Clear();
@@ -791,7 +791,7 @@ namespace Veldanex
             }
             else
             {
-                handlePrefixes();
+                DoExpand_MenuList();
                 Panelhide_1.Image = global::Veldanex.Properties.Resources.arrow;
             }
         }
@@ -821,7 +821,7 @@ namespace Veldanex
         {
 
             // "0+name+active";
-            string[] taskBar = new string[7];
+            string[] entry = new string[7];
             string prefixString = string.Empty;
             string total = string.Empty;
             int i = 0;
@@ -833,13 +833,13 @@ namespace Veldanex
                 // and "Title" give "Artist - Title". The third column becomes the action, so
                 // source rows need at least three columns.
                 total = lvi.Text.Trim() + " - " + lvi.SubItems[1].Text.Trim();
-                taskBar[0] = total;
-                taskBar[1] = lvi.SubItems[2].Text;
-                taskBar[2] = "1";
-                taskBar[3] = this.CurrentType.ToString();
+                entry[0] = total;
+                entry[1] = lvi.SubItems[2].Text;
+                entry[2] = "1";
+                entry[3] = this.CurrentType.ToString();
                 // Imported entries are always en-US and active, whatever LangOption shows.
-                taskBar[4] = "en-US";
-                taskBar[5] = "1";
+                entry[4] = "en-US";
+                entry[5] = "1";
 
                 i = 0;
                 foreach (ListViewItem lvitm in this.prefixesListView.Items)
@@ -854,22 +854,22 @@ namespace Veldanex
                     }
                     i++;
                 }
-                taskBar[6] = prefixString;
+                entry[6] = prefixString;
 
                 // The list sorts ascending, so the new row does not stay at index 0. Its index is
                 // looked up again by text before the sub items are added.
-                keywordsActionsList.Items.Insert(0, taskBar[0], 0);
+                keywordsActionsList.Items.Insert(0, entry[0], 0);
 
                 //Find the item with the keyword name
-                i = keywordsActionsList.FindItemWithText(taskBar[0]).Index;
+                i = keywordsActionsList.FindItemWithText(entry[0]).Index;
 
                 //Add the sub items
-                keywordsActionsList.Items[i].SubItems.Add(taskBar[1]);
-                keywordsActionsList.Items[i].SubItems.Add(taskBar[4]);
-                keywordsActionsList.Items[i].SubItems.Add(taskBar[5]);
+                keywordsActionsList.Items[i].SubItems.Add(entry[1]);
+                keywordsActionsList.Items[i].SubItems.Add(entry[4]);
+                keywordsActionsList.Items[i].SubItems.Add(entry[5]);
 
                 //Add the words location to the Global keyvalue
-                SpeechEngine.SAPIActions.words = taskBar;
+                SpeechEngine.SAPIActions.words = entry;
 
                 //Refresh listview
                 keywordsActionsList.Refresh();
@@ -891,7 +891,7 @@ namespace Veldanex
             // Record layout, split on '+' wherever it is read: 0 keyword, 1 action, 2 always "1",
             // 3 type id, 4 language, 5 active flag, 6 prefix flags. A '+' typed into a keyword or
             // action becomes an extra field when split.
-            string[] taskBar = new string[7];
+            string[] entry = new string[7];
             string prefixString = string.Empty;
 
             // Only both boxes empty is rejected. An entry with just a keyword or just an action is
@@ -902,13 +902,13 @@ namespace Veldanex
                 return;
             }
 
-            //Setup the taskBar for SpeechEngine.SAPIActions             
-            taskBar[0] = keywordsInput.Text;
-            taskBar[1] = ActionInput.Text;
-            taskBar[2] = "1";
-            taskBar[3] = this.CurrentType.ToString();
-            taskBar[4] = this.LangOption.Text;
-            taskBar[5] = "1";
+            //Setup the entry for SpeechEngine.SAPIActions             
+            entry[0] = keywordsInput.Text;
+            entry[1] = ActionInput.Text;
+            entry[2] = "1";
+            entry[3] = this.CurrentType.ToString();
+            entry[4] = this.LangOption.Text;
+            entry[5] = "1";
             for (int i = 0; i < this.prefixesListView.Items.Count; i++)
             {
                 prefixString = prefixString + (this.prefixesListView.Items[i].Checked ? "1" : "0");
@@ -917,21 +917,21 @@ namespace Veldanex
                     prefixString = prefixString + ";";
                 }
             }
-            taskBar[6] = prefixString;
+            entry[6] = prefixString;
 
             //Insert them into the listView (new Items don't have the addition time... so no need for shifting)
-            keywordsActionsList.Items.Insert(0, taskBar[0], 0);
+            keywordsActionsList.Items.Insert(0, entry[0], 0);
 
             ///Find the item with the keyword name
-            int i2 = keywordsActionsList.FindItemWithText(taskBar[0]).Index;
+            int i2 = keywordsActionsList.FindItemWithText(entry[0]).Index;
 
             //Add the sub items
-            keywordsActionsList.Items[i2].SubItems.Add(taskBar[1]);
-            keywordsActionsList.Items[i2].SubItems.Add(taskBar[4]);
-            keywordsActionsList.Items[i2].SubItems.Add(taskBar[5]);
+            keywordsActionsList.Items[i2].SubItems.Add(entry[1]);
+            keywordsActionsList.Items[i2].SubItems.Add(entry[4]);
+            keywordsActionsList.Items[i2].SubItems.Add(entry[5]);
 
             //Add the words location to the Global key
-            SpeechEngine.SAPIActions.words = taskBar;
+            SpeechEngine.SAPIActions.words = entry;
 
             //Refresh listview
             keywordsActionsList.Refresh();
@@ -1060,37 +1060,37 @@ namespace Veldanex
         {
 
             //"0+name+active";
-            string[] newTaskBar = new string[7];
+            string[] newEntry = new string[7];
             string prefixString = string.Empty;
             string oldText = keywordsActionsList.Items[e.Item.Index].Text;
             int i = 0;
 
             // "0+name+active+menuItemTypeID+LANG;
-            newTaskBar[0] = keywordsActionsList.Items[e.Item.Index].Text;
-            newTaskBar[1] = keywordsActionsList.Items[e.Item.Index].SubItems[1].Text;
-            newTaskBar[2] = "1";
-            newTaskBar[3] = this.CurrentType.ToString();
-            newTaskBar[4] = keywordsActionsList.Items[e.Item.Index].SubItems[2].Text;
-            newTaskBar[5] = keywordsActionsList.Items[e.Item.Index].SubItems[3].Text;
+            newEntry[0] = keywordsActionsList.Items[e.Item.Index].Text;
+            newEntry[1] = keywordsActionsList.Items[e.Item.Index].SubItems[1].Text;
+            newEntry[2] = "1";
+            newEntry[3] = this.CurrentType.ToString();
+            newEntry[4] = keywordsActionsList.Items[e.Item.Index].SubItems[2].Text;
+            newEntry[5] = keywordsActionsList.Items[e.Item.Index].SubItems[3].Text;
             // Sub item index 0, 1, 2 and 3 maps to record fields 0, 1, 4 and 5. Any other index
             // leaves the record as read from the row.
             switch (e.SubItem)
             {
                 case 0:
                     //changing the keyword (first entry)
-                    newTaskBar[0] = e.DisplayText;
+                    newEntry[0] = e.DisplayText;
                     break;
                 case 1:
                     //changing the action
-                    newTaskBar[1] = e.DisplayText;
+                    newEntry[1] = e.DisplayText;
                     break;
                 case 2:
                     //change the lang
-                    newTaskBar[4] = e.DisplayText;
+                    newEntry[4] = e.DisplayText;
                     break;
                 case 3:
                     //change the active state
-                    newTaskBar[5] = e.DisplayText;
+                    newEntry[5] = e.DisplayText;
                     break;
             }
 
@@ -1106,11 +1106,11 @@ namespace Veldanex
                     prefixString += ";";
                 }
             }
-            newTaskBar[6] = prefixString;
+            newEntry[6] = prefixString;
 
             //Remove and insert to make sure we see the change
             SpeechEngine.SAPIActions.word = oldText;
-            SpeechEngine.SAPIActions.words = newTaskBar; //There is a != sanity check
+            SpeechEngine.SAPIActions.words = newEntry; //There is a != sanity check
 
             //Display the change
             keywordsActionsList.Refresh();
@@ -1188,28 +1188,28 @@ namespace Veldanex
             {
                 // The category menu is built only on the first call, so the type list must arrive
                 // before the first keyword list.
-                changeType();
+                fillMenuList();
             }
             notLoaded = false;
 
             //"0+name+active+type";
-            string[] SettingarrayStored = new string[7];
+            string[] entry = new string[7];
             int i = 0;
 
             foreach (string S in speechKeywords)
             {
-                SettingarrayStored = S.Split('+');
+                entry = S.Split('+');
                 // Field 3 is the type id, and int.Parse throws on a record without a numeric id.
                 // An empty language field is shown as en-US.
-                if (int.Parse(SettingarrayStored[3]) == selectedIndex)
+                if (int.Parse(entry[3]) == selectedIndex)
                 {
-                    keywordsActionsList.Items.Insert(0, SettingarrayStored[0], 0); //column[0] = Keyword
+                    keywordsActionsList.Items.Insert(0, entry[0], 0); //column[0] = Keyword
                     //Find the item with the keyword name
-                    i = keywordsActionsList.FindItemWithText(SettingarrayStored[0]).Index;
+                    i = keywordsActionsList.FindItemWithText(entry[0]).Index;
                     //Add the sub items
-                    keywordsActionsList.Items[i].SubItems.Add(SettingarrayStored[1]); //column[1] = Action
-                    keywordsActionsList.Items[i].SubItems.Add(SettingarrayStored[4].ToString() != "" ? SettingarrayStored[4] : "en-US"); //column[2] = Lang
-                    keywordsActionsList.Items[i].SubItems.Add(SettingarrayStored[5]);
+                    keywordsActionsList.Items[i].SubItems.Add(entry[1]); //column[1] = Action
+                    keywordsActionsList.Items[i].SubItems.Add(entry[4].ToString() != "" ? entry[4] : "en-US"); //column[2] = Lang
+                    keywordsActionsList.Items[i].SubItems.Add(entry[5]);
 
                 }
             }
@@ -1238,7 +1238,7 @@ namespace Veldanex
                 }
             }
 
-            DoExpand_Menu();
+            DoExpand_PrefixList();
             this.statusStrip.Text = "Currently showing " + this.CurrentTypeName + ".";
             // actionLbl autosizes, so its right edge is read before the text changes and restored
             // after. With the designer layout the edge stays at 110 (78 + 32).
@@ -1478,21 +1478,21 @@ namespace Veldanex
             // The current keywords are handed to AddMore. The import handler is attached only
             // around the modal ShowDialog, so imports arrive while the dialog is open and the
             // handler is detached once it closes.
-            List<string> sl = this.fillAxisMusic();
+            List<string> sl = this.listedKeywords();
             this.addmore = new AddMore(ref sl);
             addmore.SaveListView += new GenericEventHandler<System.Windows.Forms.ListView>(this.Do_importMusic);
             addmore.ShowDialog(this);
             addmore.SaveListView -= new GenericEventHandler<System.Windows.Forms.ListView>(this.Do_importMusic);
         }
 
-        private List<string> fillAxisMusic()
+        private List<string> listedKeywords()
         {
-            List<string> hash = new List<string>();
+            List<string> keywords = new List<string>();
             foreach (ListViewItem item in this.keywordsActionsList.Items)
             {
-                hash.Add(item.Text);
+                keywords.Add(item.Text);
             }
-            return hash;
+            return keywords;
         }
 
         private void InitializeComponent()
