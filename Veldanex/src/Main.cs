@@ -323,7 +323,7 @@ namespace Veldanex
         /// <param name="setting">Settings in the form name+value[+value]</param>
         private void SAPIActions_TransmitSettingList(LinkedList setting)
         {
-            string[] split = new string[3];
+            string[] split;
 
             foreach (string s in setting)
             {
@@ -823,7 +823,6 @@ namespace Veldanex
             // "0+name+active";
             string[] entry = new string[7];
             string prefixString = string.Empty;
-            string total = string.Empty;
             int i = 0;
             foreach (ListViewItem lvi in s.Items)
             {
@@ -832,8 +831,7 @@ namespace Veldanex
                 // The imported keyword is "first column - second column", both trimmed; "Artist"
                 // and "Title" give "Artist - Title". The third column becomes the action, so
                 // source rows need at least three columns.
-                total = lvi.Text.Trim() + " - " + lvi.SubItems[1].Text.Trim();
-                entry[0] = total;
+                entry[0] = lvi.Text.Trim() + " - " + lvi.SubItems[1].Text.Trim();
                 entry[1] = lvi.SubItems[2].Text;
                 entry[2] = "1";
                 entry[3] = this.CurrentType.ToString();
@@ -1193,7 +1191,7 @@ namespace Veldanex
             notLoaded = false;
 
             //"0+name+active+type";
-            string[] entry = new string[7];
+            string[] entry;
             int i = 0;
 
             foreach (string S in speechKeywords)
@@ -1208,7 +1206,7 @@ namespace Veldanex
                     i = keywordsActionsList.FindItemWithText(entry[0]).Index;
                     //Add the sub items
                     keywordsActionsList.Items[i].SubItems.Add(entry[1]); //column[1] = Action
-                    keywordsActionsList.Items[i].SubItems.Add(entry[4].ToString() != "" ? entry[4] : "en-US"); //column[2] = Lang
+                    keywordsActionsList.Items[i].SubItems.Add(entry[4] != "" ? entry[4] : "en-US"); //column[2] = Lang
                     keywordsActionsList.Items[i].SubItems.Add(entry[5]);
 
                 }
@@ -1222,17 +1220,17 @@ namespace Veldanex
                 // Prefix rows come from types matching CurrentType, not selectedIndex. The two
                 // agree when called from menuList_SelectedIndexChanged, which sets CurrentType
                 // first.
-                if (int.Parse(S.Split('+').GetValue(0).ToString()) == this.CurrentType)
+                if (int.Parse(S.Split('+')[0]) == this.CurrentType)
                 {
-                    this.prefixList.Items.Add(S.Split('+').GetValue(2).ToString());
-                    this.prefixesListView.Items.Add(S.Split('+').GetValue(2).ToString());
+                    this.prefixList.Items.Add(S.Split('+')[2]);
+                    this.prefixesListView.Items.Add(S.Split('+')[2]);
                     // i counts only the rows added here, so it indexes the row just added; every
                     // prefix starts checked.
                     this.prefixesListView.Items[i].Checked = true;
                     i++;
                     if (!grabbed)
                     {
-                        this.CurrentTypeName = S.Split('+').GetValue(1).ToString();
+                        this.CurrentTypeName = S.Split('+')[1];
                         grabbed = true;
                     }
                 }

@@ -133,8 +133,8 @@ namespace xmlOps
                 {
                     string currentWord = string.Empty;
                     List<string> lstHasWord = new List<string>();
-                    string[] speechAttribs = new string[7];
-                    string[] typeAttribs = new string[4];
+                    string[] speechAttribs;
+                    string[] typeAttribs;
                     string lastSpeechType = string.Empty;
 
                     //1. Open a spchmatch file writer
@@ -445,12 +445,11 @@ namespace xmlOps
             FileStream xWrite = null;
             try
             {
-                string[] arrayLine = new string[4];
+                string[] arrayLine;
                 xWrite = new FileStream(xmlDocLocation + @"\XML Docs\_types.xml", FileMode.Create, FileAccess.Write);
                 StreamWriter s = new StreamWriter(xWrite);
                 string lastTypeWrite = "";
-                XmlTextWriter xmlTree;
-                xmlTree = new XmlTextWriter(s);
+                XmlTextWriter xmlTree = new XmlTextWriter(s);
                 //Formatting makes the file newline after nodes
                 xmlTree.Formatting = Formatting.Indented;
 
@@ -559,11 +558,10 @@ namespace xmlOps
             FileStream xWrite = null;
             try
             {
-                string[] arrayLine = new string[2];
+                string[] arrayLine;
                 xWrite = new FileStream(xmlDocLocation + @"\XML Docs\_appsettings.xml", FileMode.Create, FileAccess.Write);
                 StreamWriter s = new StreamWriter(xWrite);
-                XmlTextWriter xmlTree;
-                xmlTree = new XmlTextWriter(s);
+                XmlTextWriter xmlTree = new XmlTextWriter(s);
                 xmlTree.Formatting = Formatting.Indented;
 
                 xmlTree.WriteStartDocument();
